@@ -26,9 +26,8 @@ namespace Robotics.Proxy {
         /// </summary>
         public CombinedOperationsPort()
         {
-            // This literal repeats Contract.Identifier, so the two must change together.
             DssOperationsPortMetadata[] ports = {
-            new DssOperationsPortMetadata(Oak_TiltOperations, "http://schemas.lanbemex.com/2009/01/oak_tilt.html", "Oak_TiltOperations", "")        };
+            new DssOperationsPortMetadata(Oak_TiltOperations, Contract.Identifier, "Oak_TiltOperations", "")        };
             Initialize(ports);
         }
     }
