@@ -44,18 +44,18 @@ namespace Robotics.Proxy
         {
             // The reply port is made first so the Create message can carry it, because the
             // constructor answers there rather than through Post.
-            DsspResponsePort<CreateResponse> submit = new DsspResponsePort<CreateResponse>();
+            DsspResponsePort<CreateResponse> responsePort = new DsspResponsePort<CreateResponse>();
             // create the initial partnerlist with the supplied parameter
             ServiceInfoType serviceInfo = new ServiceInfoType(Contract.Identifier, service);
             // Through params, a call with no partners passes an empty array and still gets an
             // empty list; PartnerList is left unassigned only when null is passed explicitly.
             if(partners != null)
                 serviceInfo.PartnerList = new List<PartnerType>(partners);
-            Create create = new Create(serviceInfo, submit);
+            Create create = new Create(serviceInfo, responsePort);
             // Post only queues the message, so the returned port stays empty until the constructor
             // replies.
             constructorServicePort.Post(create);
-            return submit;
+            return responsePort;
         }
 
         /// <summary>
@@ -65,15 +65,15 @@ namespace Robotics.Proxy
         /// <param name="partners">the service partners</param>
         public static DsspResponsePort<CreateResponse> CreateService(ConstructorPort constructorServicePort, params PartnerType[] partners)
         {
-            DsspResponsePort<CreateResponse> submit = new DsspResponsePort<CreateResponse>();
+            DsspResponsePort<CreateResponse> responsePort = new DsspResponsePort<CreateResponse>();
             // create the initial partnerlist with the supplied parameter
             ServiceInfoType serviceInfo = new ServiceInfoType(Contract.Identifier, null);
             if(partners != null)
                 serviceInfo.PartnerList = new List<PartnerType>(partners);
 
-            Create create = new Create(serviceInfo, submit);
+            Create create = new Create(serviceInfo, responsePort);
             constructorServicePort.Post(create);
-            return submit;
+            return responsePort;
         }
     }
 }
